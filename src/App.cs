@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace NinePointCircle
+{
+    public partial class App : Application
+    {
+    }
+}
