@@ -1,5 +1,3 @@
-using System;
-using NinePointCircle;
 using Xunit;
 
 namespace NinePointCircle.Tests

@@ -19,7 +19,7 @@ namespace OxyPlot.Wpf
             set { SetValue(ModelProperty, value); }
         }
 
-        public void InvalidatePlot(bool updateData = true)
+        public void InvalidatePlot(bool updateData)
         {
             ((IPlotModel)Model).Update(updateData);
         }
