@@ -170,10 +170,10 @@ namespace NinePointCircle
             double slopeCD = OppInvslopeAB;
 
             //slope of the altitude AE
-            double newinverseslopeBG11 = OppInvslopeBC;
+            double slopeAE = OppInvslopeBC;
 
             //slope of the altitude BF
-            double newinverseslopeCH11 = OppInvslopeAC;
+            double slopeBF = OppInvslopeAC;
 
 
             //calculate the b values for the inverse equation lines passing through the given points
@@ -187,40 +187,40 @@ namespace NinePointCircle
 
 
             //calculate the feet of the altitudes E, F and D where they meet the sides
-            double intsecABCEX = equsolver(OrigBCslope, 1, BCb, newinverseslopeBG11, 1, AltbBC, 0);
-            double intsecABCEY = equsolver(OrigBCslope, 1, BCb, newinverseslopeBG11, 1, AltbBC, 1);
+            double intsecABCEX = equsolver(OrigBCslope, 1, BCb, slopeAE, 1, AltbBC, 0);
+            double intsecABCEY = equsolver(OrigBCslope, 1, BCb, slopeAE, 1, AltbBC, 1);
 
-            double intsecABCFX = equsolver(OrigACslope, 1, ACb, newinverseslopeCH11, 1, AltbAC, 0);
-            double intsecABCFY = equsolver(OrigACslope, 1, ACb, newinverseslopeCH11, 1, AltbAC, 1);
+            double intsecABCFX = equsolver(OrigACslope, 1, ACb, slopeBF, 1, AltbAC, 0);
+            double intsecABCFY = equsolver(OrigACslope, 1, ACb, slopeBF, 1, AltbAC, 1);
 
 
 
 
             // Foot D lies on AB and comes from the altitude through C.
-            double intsecABCD = equsolver(OrigABslope, 1, ABb, slopeCD, 1, AltbAB, 0);
+            double intsecABCDX = equsolver(OrigABslope, 1, ABb, slopeCD, 1, AltbAB, 0);
             double intsecABCDY = equsolver(OrigABslope, 1, ABb, slopeCD, 1, AltbAB, 1);
 
 
             //the orthocenter is where the altitudes CD and AE intersect
-            double orthoX = equsolver(slopeCD, 1, AltbAB, newinverseslopeBG11, 1, AltbBC, 0);
-            double orthoY = equsolver(slopeCD, 1, AltbAB, newinverseslopeBG11, 1, AltbBC, 1);
+            double orthoX = equsolver(slopeCD, 1, AltbAB, slopeAE, 1, AltbBC, 0);
+            double orthoY = equsolver(slopeCD, 1, AltbAB, slopeAE, 1, AltbBC, 1);
 
 
 
 
             //midpoint between the orthocenter and A
-            double slopearty = (orthoX + X1) / 2;
-            double slopeariy = (orthoY + Y1) / 2;
+            double AHmdptX = (orthoX + X1) / 2;
+            double AHmdptY = (orthoY + Y1) / 2;
 
 
             //midpoint between the orthocenter and B
-            double slopebrtx = (orthoX + X2) / 2;
-            double slopebriy = (orthoY + Y2) / 2;
+            double BHmdptX = (orthoX + X2) / 2;
+            double BHmdptY = (orthoY + Y2) / 2;
 
 
             //midpoint between the orthocenter and C
-            double slopecrtx = (orthoX + X3) / 2;
-            double slopecriy = (orthoY + Y3) / 2;
+            double CHmdptX = (orthoX + X3) / 2;
+            double CHmdptY = (orthoY + Y3) / 2;
 
 
 
@@ -233,48 +233,48 @@ namespace NinePointCircle
                 the initial points are created in the above method but this one
                 infers the points by calculating the midpoints of each line     */
 
-            double slopearbs = (MDPTBx + MDPTCx) / 2;
+            double MNmdptX = (MDPTBx + MDPTCx) / 2;
             // These are the midpoints of the sides of triangle LMN (MN, NL, LM). Their
             // perpendicular bisectors meet at LMN's circumcentre, which is the nine-point centre.
-            double slopearbi = (MDPTBy + MDPTCy) / 2;
+            double MNmdptY = (MDPTBy + MDPTCy) / 2;
 
-            double slopebrbs = (MDPTCx + MDPTAx) / 2;
-            double slopebrbi = (MDPTCy + MDPTAy) / 2;
+            double NLmdptX = (MDPTCx + MDPTAx) / 2;
+            double NLmdptY = (MDPTCy + MDPTAy) / 2;
 
-            double slopecrbs = (MDPTBx + MDPTAx) / 2;
-            double slopecrbi = (MDPTBy + MDPTAy) / 2;
+            double LMmdptX = (MDPTBx + MDPTAx) / 2;
+            double LMmdptY = (MDPTBy + MDPTAy) / 2;
 
             // These are slopes of the sides of LMN. Each is parallel to one original side, so a
             // vertical or horizontal original side gives the same infinite or zero cases here.
-            double slopearbts = (MDPTCy - MDPTBy) / (MDPTCx - MDPTBx);
-            double slopebrbti = (MDPTAy - MDPTCy) / (MDPTAx - MDPTCx);
-            double slopecrbti = (MDPTBy - MDPTAy) / (MDPTBx - MDPTAx);
+            double slopeMN = (MDPTCy - MDPTBy) / (MDPTCx - MDPTBx);
+            double slopeNL = (MDPTAy - MDPTCy) / (MDPTAx - MDPTCx);
+            double slopeLM = (MDPTBy - MDPTAy) / (MDPTBx - MDPTAx);
 
 
 
-            double invslopearbts = OppInvSlopeCalc(slopearbts);
-            double invslopebrbti = OppInvSlopeCalc(slopebrbti);
-            double invslopecrbti = OppInvSlopeCalc(slopecrbti);
+            double MNoppslope = OppInvSlopeCalc(slopeMN);
+            double NLoppslope = OppInvSlopeCalc(slopeNL);
+            double LMoppslope = OppInvSlopeCalc(slopeLM);
 
 
             // A line through a side's midpoint with the perpendicular slope is that side's
             // perpendicular bisector.
-            double Linetobra = bcalc(slopearbs, invslopearbts, slopearbi);
-            double Linetobrb = bcalc(slopebrbs, invslopebrbti, slopebrbi);
-            double Linetobrc = bcalc(slopecrbs, invslopecrbti, slopecrbi);
+            double PerpbMN = bcalc(MNmdptX, MNoppslope, MNmdptY);
+            double PerpbNL = bcalc(NLmdptX, NLoppslope, NLmdptY);
+            double PerpbLM = bcalc(LMmdptX, LMoppslope, LMmdptY);
 
             //calculate the intersection of the perpendicular bisectors of the sides between the midpoints
-            double a1ai = equsolver(invslopearbts, 1, Linetobra, invslopebrbti, 1, Linetobrb, 0);
-            double a1bi = equsolver(invslopearbts, 1, Linetobra, invslopebrbti, 1, Linetobrb, 1);
+            double centerX = equsolver(MNoppslope, 1, PerpbMN, NLoppslope, 1, PerpbNL, 0);
+            double centerY = equsolver(MNoppslope, 1, PerpbMN, NLoppslope, 1, PerpbNL, 1);
 
 
 
             // The distance from the centre to any of the nine points is the same. L is used here,
             // and the radius equals half the circumradius of ABC.
-            double suba1 = DistanceCalc(a1ai, a1bi, MDPTAx, MDPTAy);
+            double radius = DistanceCalc(centerX, centerY, MDPTAx, MDPTAy);
 
             //this is for math purposes - not needed for code but easier to make sense of knowing the data type
-            string equationline5 = string.Format("(X-{0})^2+(Y-{1})^2={2}", a1ai, a1bi, suba1 * suba1);
+            string circleEquation = string.Format("(X-{0})^2+(Y-{1})^2={2}", centerX, centerY, radius * radius);
 
 
 
@@ -313,23 +313,23 @@ namespace NinePointCircle
             }
             else if (ReturnType.Equals("Dx"))
             {
-                ReturnVal = intsecABCD;
+                ReturnVal = intsecABCDX;
             }
             else if (ReturnType.Equals("AHmdptX"))
             {
-                ReturnVal = slopearty;
+                ReturnVal = AHmdptX;
             }
             else if (ReturnType.Equals("BHmdptX"))
             {
-                ReturnVal = slopebrtx;
+                ReturnVal = BHmdptX;
             }
             else if (ReturnType.Equals("CHmdptX"))
             {
-                ReturnVal = slopecrtx;
+                ReturnVal = CHmdptX;
             }
             else if (ReturnType.Equals("centerX"))
             {
-                ReturnVal = a1ai;
+                ReturnVal = centerX;
             }
             else if (ReturnType.Equals("X1"))
             {
@@ -371,19 +371,19 @@ namespace NinePointCircle
             }
             else if (ReturnType.Equals("AHmdptY"))
             {
-                ReturnVal = slopeariy;
+                ReturnVal = AHmdptY;
             }
             else if (ReturnType.Equals("BHmdptY"))
             {
-                ReturnVal = slopebriy;
+                ReturnVal = BHmdptY;
             }
             else if (ReturnType.Equals("CHmdptY"))
             {
-                ReturnVal = slopecriy;
+                ReturnVal = CHmdptY;
             }
             else if (ReturnType.Equals("centerY"))
             {
-                ReturnVal = a1bi;
+                ReturnVal = centerY;
             }
             else if (ReturnType.Equals("Y1"))
             {
@@ -454,11 +454,11 @@ namespace NinePointCircle
             }
             else if (ReturnType.Equals("slopeAE"))
             {
-                ReturnVal = newinverseslopeBG11;
+                ReturnVal = slopeAE;
             }
             else if (ReturnType.Equals("slopeBF"))
             {
-                ReturnVal = newinverseslopeCH11;
+                ReturnVal = slopeBF;
             }
             else if (ReturnType.Equals("AltbAB"))
             {
@@ -484,69 +484,69 @@ namespace NinePointCircle
             {
                 // The suffixes x, y and z refer to the midpoints of MN, NL and LM, not to
                 // coordinate axes.
-                ReturnVal = slopearbs;
+                ReturnVal = MNmdptX;
             }
             else if (ReturnType.Equals("YcoordinateMDPTx"))
             {
-                ReturnVal = slopearbi;
+                ReturnVal = MNmdptY;
             }
             else if (ReturnType.Equals("XcoordinateMDPTy"))
             {
-                ReturnVal = slopebrbs;
+                ReturnVal = NLmdptX;
             }
             else if (ReturnType.Equals("YcoordinateMDPTy"))
             {
-                ReturnVal = slopebrbi;
+                ReturnVal = NLmdptY;
             }
             else if (ReturnType.Equals("XcoordinateMDPTz"))
             {
-                ReturnVal = slopecrbs;
+                ReturnVal = LMmdptX;
             }
             else if (ReturnType.Equals("YcoordinateMDPTz"))
             {
-                ReturnVal = slopecrbi;
+                ReturnVal = LMmdptY;
             }
             else if (ReturnType.Equals("slopeMN"))
             {
-                ReturnVal = slopearbts;
+                ReturnVal = slopeMN;
             }
             else if (ReturnType.Equals("slopeNL"))
             {
-                ReturnVal = slopebrbti;
+                ReturnVal = slopeNL;
             }
             else if (ReturnType.Equals("slopeLM"))
             {
-                ReturnVal = slopecrbti;
+                ReturnVal = slopeLM;
             }
             else if (ReturnType.Equals("MNoppslope"))
             {
-                ReturnVal = invslopearbts;
+                ReturnVal = MNoppslope;
             }
             else if (ReturnType.Equals("NLoppslope"))
             {
-                ReturnVal = invslopebrbti;
+                ReturnVal = NLoppslope;
             }
             else if (ReturnType.Equals("LMoppslope"))
             {
-                ReturnVal = invslopecrbti;
+                ReturnVal = LMoppslope;
             }
             else if (ReturnType.Equals("PerpbMN"))
             {
-                ReturnVal = Linetobra;
+                ReturnVal = PerpbMN;
             }
             else if (ReturnType.Equals("PerpbNL"))
             {
-                ReturnVal = Linetobrb;
+                ReturnVal = PerpbNL;
             }
             else if (ReturnType.Equals("PerpbLM"))
             {
-                ReturnVal = Linetobrc;
+                ReturnVal = PerpbLM;
             }
             else if (ReturnType.Equals("Radius"))
             {
                 // This is the radius itself. The circle equation string built above holds its
                 // square.
-                ReturnVal = suba1;
+                ReturnVal = radius;
             }
 
 
