@@ -168,18 +168,18 @@ namespace NinePointCircle
 
 
             // The midpoint keys end in x, y and z, and each pair is shown below as one point.
-            double middlept_X = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "XcoordinateMDPTx"); //Midpoint slope data
-            double middlept_Y = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "YcoordinateMDPTx");
-            double middlept_Xy = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "XcoordinateMDPTy");
-            double middlept_YY = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "YcoordinateMDPTy");
-            double middlept_Xz = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "XcoordinateMDPTz");
-            double middlept_Yz = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "YcoordinateMDPTz");
-            double midpointpmn = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "slopeMN");
-            double midpointpnl = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "slopeNL");
-            double midpointplm = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "slopeLM");
-            double midpointmnopp = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "MNoppslope");
-            double midpointnlopp = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "NLoppslope");
-            double midpointlmopp = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "LMoppslope");
+            double mdptMNx = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "XcoordinateMDPTx"); //Midpoint slope data
+            double mdptMNy = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "YcoordinateMDPTx");
+            double mdptNLx = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "XcoordinateMDPTy");
+            double mdptNLy = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "YcoordinateMDPTy");
+            double mdptLMx = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "XcoordinateMDPTz");
+            double mdptLMy = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "YcoordinateMDPTz");
+            double slopemn = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "slopeMN");
+            double slopenl = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "slopeNL");
+            double slopelm = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "slopeLM");
+            double oppslopeMN = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "MNoppslope");
+            double oppslopeNL = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "NLoppslope");
+            double oppslopeLM = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "LMoppslope");
             double perpbMN = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "PerpbMN");
             double perpbNL = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "PerpbNL");
             double perpbLM = Generator.PointGenerator(ax, ay, bx, by, cx, cy, "PerpbLM");
@@ -365,56 +365,56 @@ namespace NinePointCircle
             _CircleInfo.Add(new CircleData
             {
                 Datatype = "XcoordinateMDPT",
-                Value = new Point(middlept_X, middlept_Y)
+                Value = new Point(mdptMNx, mdptMNy)
             });
 
             _CircleInfo.Add(new CircleData
             {
                 Datatype = "YcoordinateMDPT",
-                Value = new Point(middlept_Xy, middlept_YY)
+                Value = new Point(mdptNLx, mdptNLy)
             });
 
             _CircleInfo.Add(new CircleData
             {
                 Datatype = "ZcoordinateMDPT",
-                Value = new Point(middlept_Xz, middlept_Yz)
+                Value = new Point(mdptLMx, mdptLMy)
             });
 
 
             _CircleInfo.Add(new CircleData
             {
                 Datatype = "SlopeMN",
-                Value = new Point(midpointpmn, 0)
+                Value = new Point(slopemn, 0)
             });
 
             _CircleInfo.Add(new CircleData
             {
                 Datatype = "SlopeNL",
-                Value = new Point(midpointpnl, 0)
+                Value = new Point(slopenl, 0)
             });
 
             _CircleInfo.Add(new CircleData
             {
                 Datatype = "SlopeLM",
-                Value = new Point(midpointplm, 0)
+                Value = new Point(slopelm, 0)
             });
 
             _CircleInfo.Add(new CircleData
             {
                 Datatype = "Opposite Inverse Slope MN",
-                Value = new Point(midpointmnopp, 0)
+                Value = new Point(oppslopeMN, 0)
             });
 
             _CircleInfo.Add(new CircleData
             {
                 Datatype = "Opposite Inverse Slope NL",
-                Value = new Point(midpointnlopp, 0)
+                Value = new Point(oppslopeNL, 0)
             });
 
             _CircleInfo.Add(new CircleData
             {
                 Datatype = "Opposite Inverse Slope LM",
-                Value = new Point(midpointlmopp, 0)
+                Value = new Point(oppslopeLM, 0)
             });
          
             _CircleInfo.Add(new CircleData
@@ -496,10 +496,10 @@ namespace NinePointCircle
             linearAxis.MajorGridlineStyle = LineStyle.DashDot;
             linearAxis.MinorGridlineStyle = LineStyle.DashDot;
 
-            var lineraxis = new LinearAxis();
-            lineraxis.MajorGridlineStyle = LineStyle.DashDot;
-            lineraxis.MinorGridlineStyle = LineStyle.DashDot;
-            lineraxis.Position = AxisPosition.Right;
+            var rightAxis = new LinearAxis();
+            rightAxis.MajorGridlineStyle = LineStyle.DashDot;
+            rightAxis.MinorGridlineStyle = LineStyle.DashDot;
+            rightAxis.Position = AxisPosition.Right;
             // The true argument makes OxyPlot update its data from the series that were just
             // swapped in before redrawing.
             this.plot1.InvalidatePlot(true);
