@@ -1,6 +1,4 @@
-using OxyPlot;
 using System.Windows;
-using System.Windows.Ink;
 
 namespace NinePointCircle
 {

@@ -1,7 +1,4 @@
 using System;
-using System.Linq;
-using OxyPlot;
-using OxyPlot.Series;
 
 //this is the beginning of our class.  
 namespace NinePointCircle

@@ -6,8 +6,6 @@ using OxyPlot;
 using OxyPlot.Axes;
 using OxyPlot.Series;
 using System.Collections.ObjectModel;
-using OxyPlot.Wpf;
-using OxyPlot.Annotations;
 
 
 namespace NinePointCircle
@@ -507,8 +505,7 @@ namespace NinePointCircle
 
         private void AboutMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            AboutWindow a = new AboutWindow();
-            a.Show();
+            new AboutWindow().Show();
         }
 
 
