@@ -41,6 +41,20 @@ namespace NinePointCircle
             //f is the b value of the 2nd equation
             double f = b2;
 
+            // A vertical line has an infinite slope and is written as 1*x + 0*y = b, where bcalc
+            // gave its x value as b.
+            if (double.IsInfinity(slope1))
+            {
+                a = 1;
+                b = 0;
+            }
+
+            if (double.IsInfinity(slope2))
+            {
+                d = 1;
+                e = 0;
+            }
+
             //G is our main determinate
             double detG = determinate(a, b, d, e);
 
@@ -100,6 +114,12 @@ namespace NinePointCircle
         //method that calculates the b of a slope
         public static double bcalc(double xA, double sloper, double yA)
         {
+            //a vertical line has no y intercept, so its x value stands as b for equsolver
+            if (double.IsInfinity(sloper))
+            {
+                return xA;
+            }
+
             //caclculates and returns the b value of the linear equation
             return yA - sloper * xA;
         }
@@ -144,7 +164,7 @@ namespace NinePointCircle
             //these are our original slope calculations between the given points
             double OrigABslope = (Y2 - Y1) / (X2 - X1);
             // A vertical side divides by zero here. With doubles this gives an infinite or NaN
-            // slope and no exception, and that value flows through every later step that uses it.
+            // slope and no exception; bcalc and equsolver treat it as a vertical line.
             double OrigBCslope = (Y3 - Y2) / (X3 - X2);
             double OrigACslope = (Y3 - Y1) / (X3 - X1);
 

@@ -32,13 +32,18 @@ namespace NinePointCircle.Tests
         }
 
         [Fact]
-        public void VerticalSideGivesNonFiniteValuesWithoutThrowing()
+        public void SidesAlongTheAxesGiveTheCircleOfTheRightTriangle()
         {
-            double slope = Generator.PointGenerator(1, 1, 1, 4, 5, 2, "slopeAB");
-            double footX = Generator.PointGenerator(1, 1, 1, 4, 5, 2, "Dx");
+            double Right(string key) => Generator.PointGenerator(0, 0, 4, 0, 0, 3, key);
 
-            Assert.True(double.IsInfinity(slope));
-            Assert.True(double.IsNaN(footX));
+            Assert.True(double.IsInfinity(Right("slopeAC")));
+            foreach (var key in new[] { "OrthoX", "OrthoY", "Dx", "Dy", "Fx", "Fy" })
+            {
+                Assert.Equal(0, Right(key), 9);
+            }
+            Assert.Equal(1, Right("centerX"), 9);
+            Assert.Equal(0.75, Right("centerY"), 9);
+            Assert.Equal(1.25, Right("Radius"), 9);
         }
 
         [Fact]
